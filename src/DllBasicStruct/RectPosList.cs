@@ -1,0 +1,8 @@
+using System.Drawing;
+namespace DllBasicStruct
+{
+    public class RectPosList
+    {
+        public Rectangle rect;
+    }
+}
