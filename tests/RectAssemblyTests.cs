@@ -11,6 +11,7 @@ namespace RectTests
         static readonly Rectangle B = new Rectangle(0, 0, 1, 2);
         static readonly Rectangle C = new Rectangle(3, 0, 1, 1);
         static readonly Rectangle D = new Rectangle(0, 4, 1, 1);
+        static readonly Rectangle E = new Rectangle(0, 0, 5, 1);
 
         static List<RectPosList> entries(params Rectangle[] rects)
         {
@@ -65,12 +66,17 @@ namespace RectTests
         {
             List<Point> points = new List<Point> { new Point(1, 2) };
             Assert.True(RectAssembly.checkExistPoint(points, new Point(1, 2)));
-            Assert.False(RectAssembly.checkExistPoint(points, new Point(2, 1)));
-            List<Rectangle> rects = new List<Rectangle> { A, C };
-            Assert.True(RectAssembly.checkExistRect(rects, C));
-            Assert.False(RectAssembly.checkExistRect(rects, B));
+            Assert.False(RectAssembly.checkExistPoint(points, new Point(0, 2)));
+            Assert.False(RectAssembly.checkExistPoint(points, new Point(1, 0)));
+            Assert.True(RectAssembly.checkExistRect(new List<Rectangle> { A, C }, C));
             Assert.True(RectAssembly.checkExistRectPointList(entries(A, C), entries(C)[0]));
-            Assert.False(RectAssembly.checkExistRectPointList(entries(A, C), entries(D)[0]));
+            // B, C, D and E each differ from A in one field only.
+            foreach (Rectangle other in new Rectangle[] { B, C, D, E })
+            {
+                Assert.False(RectAssembly.checkExistRect(new List<Rectangle> { A }, other));
+                Assert.False(RectAssembly.checkExistRectPointList(entries(A), entries(other)[0]));
+                Assert.Single(RectAssembly.checkExistAndRemoveRect(new List<Rectangle> { A }, other));
+            }
         }
 
         [Fact]
