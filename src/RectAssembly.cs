@@ -11,15 +11,15 @@ namespace Rect
         /// a side effect, because items are taken from index 0 until Count is 0; a null list
         /// throws.
         /// </summary>
-        public static List<Point> removeRepeatPointList(List<Point> rectList1){
+        public static List<Point> removeRepeatPointList(List<Point> pointList){
             List<Point> newPointList = new List<Point>();
-            while(rectList1.Count > 0){
-                Point p = rectList1[0];
+            while(pointList.Count > 0){
+                Point p = pointList[0];
                 bool exsit = checkExistPoint(newPointList,p);
                 if(exsit == false){
                     newPointList.Add(p);
                 }
-                rectList1.RemoveAt(0);
+                pointList.RemoveAt(0);
             }
             return newPointList;
         }
@@ -103,12 +103,12 @@ namespace Rect
             }
             return rectList;
         }
-        public static bool checkExistPoint(List<Point> rectList, Point rect)
+        public static bool checkExistPoint(List<Point> pointList, Point point)
         {
-            for (int r1 = 0; r1 < rectList.Count; r1++)
+            for (int r1 = 0; r1 < pointList.Count; r1++)
             {
-                Point r2 = rectList[r1];
-                if (rect.X == r2.X && rect.Y == r2.Y )
+                Point p2 = pointList[r1];
+                if (point.X == p2.X && point.Y == p2.Y )
                 {
                     return true;
                 }
