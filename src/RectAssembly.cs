@@ -145,17 +145,17 @@ namespace Rect
         }
         /// <summary>
         /// Adds to rectList in place and returns that same list. Entries are skipped only when
-        /// their rect is already there, so repeats inside needRemoveRectList are added just once.
+        /// their rect is already there, so repeats inside needAddRectList are added just once.
         /// </summary>
-        public static List<RectPosList> addRangeRectPointList(List<RectPosList> rectList, List<RectPosList> needRemoveRectList)
+        public static List<RectPosList> addRangeRectPointList(List<RectPosList> rectList, List<RectPosList> needAddRectList)
         {
-            if (needRemoveRectList == null)
+            if (needAddRectList == null)
             {
                 return rectList;
             }
-            for (int r1 = 0; r1 < needRemoveRectList.Count; r1++)
+            for (int r1 = 0; r1 < needAddRectList.Count; r1++)
             {
-                RectPosList rr2 = needRemoveRectList[r1];
+                RectPosList rr2 = needAddRectList[r1];
                 if(checkExistRectPointList(rectList,rr2) == false){
                     rectList.Add(rr2);
                 }
